@@ -52,14 +52,20 @@ namespace MelriTor
                 RegistryKey key = Registry.ClassesRoot.CreateSubKey(".xls");
                 //Eğer proqramın görsel işaretine erişiyorsa lütfen proqram görseline erişemiyor bölümünü silin.
                 key.SetValue(null, "ExcelDosyasi.xls"); //dosyaların ilk önce kod ile arattırlır bu programın dosya imzası buradan ataması yapılır.   
+                key.Close();
 
                 //proqram görseline erişemiyor
                 RegistryKey fileKey = Registry.ClassesRoot.CreateSubKey("ExcelDosyasi.xls"); //dosyanın ismi standart olarak veriliyor
-                fileKey.CreateSubKey("DefaultIcon").SetValue(null, Application.StartupPath + "\\excel.ico"); //proqramı icon ayarlanvbiliyor.
+                RegistryKey iconKey = fileKey.CreateSubKey("DefaultIcon");
+                iconKey.SetValue(null, Application.StartupPath + "\\excel.ico"); //proqramı icon ayarlanvbiliyor.
+                iconKey.Close();
                 // The command runs this executable with the opened file as its quoted argument;
                 // "%1" is filled in by the shell, and it reaches the constructor as the file to
                 // load.
-                fileKey.CreateSubKey(@"shell\open\command").SetValue(null, "\"" + Application.ExecutablePath + "\" \"%1\""); //proqram kayıtlı olarak sistem de çalıştırılıyor
+                RegistryKey commandKey = fileKey.CreateSubKey(@"shell\open\command");
+                commandKey.SetValue(null, "\"" + Application.ExecutablePath + "\" \"%1\""); //proqram kayıtlı olarak sistem de çalıştırılıyor
+                commandKey.Close();
+                fileKey.Close();
             }
             catch { }
             
@@ -71,11 +77,17 @@ namespace MelriTor
                 RegistryKey key_ = Registry.ClassesRoot.CreateSubKey(".xlsx");
                 //Eğer proqramın görsel işaretine erişiyorsa lütfen proqram görseline erişemiyor bölümünü silin.
                 key_.SetValue(null, "ExcelDosyasi2010.xlsx");
+                key_.Close();
 
                 //proqram görseline erişemiyor
                 RegistryKey fileKey_ = Registry.ClassesRoot.CreateSubKey("ExcelDosyasi2010.xlsx"); //dosyanın ismi standart olarak veriliyor
-                fileKey_.CreateSubKey("DefaultIcon").SetValue(null, Application.StartupPath + "\\excel.ico"); //proqramı icon ayarlanvbiliyor.
-                fileKey_.CreateSubKey(@"shell\open\command").SetValue(null, "\"" + Application.ExecutablePath + "\" \"%1\""); //proqram kayıtlı olarak sistem de çalıştırılıyor
+                RegistryKey iconKey_ = fileKey_.CreateSubKey("DefaultIcon");
+                iconKey_.SetValue(null, Application.StartupPath + "\\excel.ico"); //proqramı icon ayarlanvbiliyor.
+                iconKey_.Close();
+                RegistryKey commandKey_ = fileKey_.CreateSubKey(@"shell\open\command");
+                commandKey_.SetValue(null, "\"" + Application.ExecutablePath + "\" \"%1\""); //proqram kayıtlı olarak sistem de çalıştırılıyor
+                commandKey_.Close();
+                fileKey_.Close();
             }
             catch{}
         }
